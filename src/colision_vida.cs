@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Component with no behaviour.
+/// </summary>
+public class colision_vida : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class destruye_item_reparacion : MonoBehaviour 
+{
+	private GameObject cohete;
+	// Use this for initialization
+	void Start () 
+	{
+		cohete = GameObject.FindGameObjectWithTag("cohete");
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Destroys the object after 15 meters passed the player
+		if(cohete.transform.position.y > transform.position.y + 15)
+		{
+			// Frees a slot under the repair-item limit in generar_items.
+			Global_var.total_items_reparacion--;
+			Destroy(this.gameObject);
+		}
+	}
+}

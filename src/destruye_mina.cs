@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class destruye_mina : MonoBehaviour 
+{
+	private GameObject cohete;
+	// Use this for initialization
+	void Start () 
+	{
+		cohete = GameObject.FindGameObjectWithTag("cohete");
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Destroys the object after 10 meters passed the player
+		if(cohete.transform.position.y > transform.position.y + 10)
+		{
+			// Decrements total_minas. generar_items counts this prefab as total_potenciador, so
+			// the two counters are separate.
+			Global_var.total_minas--;
+			Destroy(this.gameObject);
+		}
+	}
+
+	void OnDestroy()
+	{
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class destruye_potenciador : MonoBehaviour 
+{
+	private GameObject cohete;
+	// Use this for initialization
+	void Start () 
+	{
+		cohete = GameObject.FindGameObjectWithTag("cohete");
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// Destroys the object after 10 meters passed the player
+		if(cohete.transform.position.y > transform.position.y + 10)
+		{
+			// Frees a slot under the booster limit used by generar_items.
+			Global_var.total_potenciador--;
+			Destroy(this.gameObject);
+		}
+	}
+}
