@@ -30,4 +30,10 @@ public class desbloquear_dificil : MonoBehaviour
 	{
 	
 	}
+
+	// The hard-mode button calls this when it is clicked.
+	public void elige_modo_dificil()
+	{
+		Global_var.modo_dificil = 1;
+	}
 }

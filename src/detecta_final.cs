@@ -37,6 +37,7 @@ public class detecta_final : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("record", Mathf.RoundToInt(gameObject.transform.position.y * 20f));
 				PlayerPrefs.SetInt("record_posicion", Mathf.RoundToInt(gameObject.transform.position.y));
+				PlayerPrefs.SetInt("modo_dificil_desbloqueado", 1);
 			}
 			if(Global_var.modo_dificil == 1)
 			{
