@@ -24,9 +24,6 @@ public class colision_mina : MonoBehaviour
         if (other.gameObject.tag == "cohete")
         {
 
-            // Unlike the other pickups, the counter goes down only on a hit, not in OnDestroy, so
-            // mines removed any other way are not subtracted.
-            Global_var.total_minas--;
             explosion.SetActive(true);
             Debug.Log("LEÑAZO AL COHETE");
             rb_mina.detectCollisions = false;
@@ -40,6 +37,8 @@ public class colision_mina : MonoBehaviour
 
     private void OnDestroy()
     {
+        // As for the other pickups, the counter goes down however the mine is removed.
+        Global_var.total_minas--;
     }
 
 

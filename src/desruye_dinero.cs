@@ -15,9 +15,8 @@ public class desruye_dinero : MonoBehaviour
 		// Removed once the rocket is 10 units above it.
 		if(cohete.transform.position.y > transform.position.y + 10)
 		{
-			// The shared money-pack count must drop here so that generar_items can spawn a
-			// replacement.
-			Global_var.total_packs_dinero--;
+			// colision_dinero lowers the shared money-pack count when the pack is destroyed, so
+			// that generar_items can spawn a replacement.
 			Destroy(this.gameObject);
 		}
 	}

@@ -15,8 +15,7 @@ public class destruye_item_reparacion : MonoBehaviour
 		// Destroys the object after 15 meters passed the player
 		if(cohete.transform.position.y > transform.position.y + 15)
 		{
-			// Frees a slot under the repair-item limit in generar_items.
-			Global_var.total_items_reparacion--;
+			// colision_herramienta frees the slot under the repair-item limit when it is destroyed.
 			Destroy(this.gameObject);
 		}
 	}

@@ -15,8 +15,7 @@ public class destruye_lata_gasolina : MonoBehaviour
 		// Destroys the object after 15 meters passed the player
 		if(cohete.transform.position.y > transform.position.y + 15)
 		{
-			// Frees a slot under the gas-can limit that generar_items enforces.
-			Global_var.total_latas_gasofa--;
+			// colision_gasolina frees the slot under the gas-can limit when the can is destroyed.
 			Destroy(this.gameObject);
 		}
 	}

@@ -15,9 +15,7 @@ public class destruye_mina : MonoBehaviour
 		// Destroys the object after 10 meters passed the player
 		if(cohete.transform.position.y > transform.position.y + 10)
 		{
-			// Decrements total_minas. generar_items counts this prefab as total_potenciador, so
-			// the two counters are separate.
-			Global_var.total_minas--;
+			// colision_mina lowers total_minas when the mine is destroyed.
 			Destroy(this.gameObject);
 		}
 	}

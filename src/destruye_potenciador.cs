@@ -15,8 +15,7 @@ public class destruye_potenciador : MonoBehaviour
 		// Destroys the object after 10 meters passed the player
 		if(cohete.transform.position.y > transform.position.y + 10)
 		{
-			// Frees a slot under the booster limit used by generar_items.
-			Global_var.total_potenciador--;
+			// colision_potenciador frees the slot under the booster limit when it is destroyed.
 			Destroy(this.gameObject);
 		}
 	}

@@ -55,8 +55,8 @@ public class generar_items : MonoBehaviour
 				// Pickups spawn within 40 units to either side and 10 to 30 units above the
 				// spawner.
 				lata_gasofa = Instantiate(lata_gasofa, new Vector3(transform.position.x + Random.Range(-40f,40f), transform.position.y + Random.Range(rango_min_height,rango_max_height), 0), lata_gasofa.transform.rotation) as GameObject;
-				// The counters are shared and only the destruye_* and desruye_* scripts decrement
-				// them; if pickups are removed another way, their slots are never freed.
+				// The counters are shared; each pickup's colision_* script lowers its own in
+				// OnDestroy, however the pickup is removed.
 				Global_var.total_latas_gasofa++;
 			}
 			if(Global_var.total_items_reparacion < total_items_reparacion_permitido)
