@@ -54,9 +54,10 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            // A Start may hide another object before its own Start comes.
             foreach (var b in Behaviours().Where(b => !b.started).ToList())
             {
-                if (b.gameObject.activeInHierarchy && !b.started) { b.started = true; Call(b, "Start"); }
+                if (b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start"); }
             }
             Physics();
             foreach (var b in Behaviours().Where(b => b.started).ToList()) Call(b, "Update");
@@ -105,13 +106,14 @@ namespace UnityEngine
         {
             foreach (var body in objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Rigidbody>()).Where(r => r != null))
                 body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
-            var colliders = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()).ToList();
+            var colliders = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>())
+                .Select(c => (collider: c, detects: c.GetComponent<Rigidbody>()?.detectCollisions == true)).ToList();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
-                    var (a, b) = (colliders[i], colliders[j]);
-                    if (a.gameObject == b.gameObject || !(Detects(a) || Detects(b)) || !Overlap(a, b)) continue;
+                    var (a, b) = (colliders[i].collider, colliders[j].collider);
+                    if (a.gameObject == b.gameObject || !(colliders[i].detects || colliders[j].detects) || !Overlap(a, b)) continue;
                     now.Add((a, b));
                     if (touching.Contains((a, b))) continue;
                     foreach (var s in a.gameObject.components.OfType<MonoBehaviour>().ToList()) Call(s, "OnTriggerEnter", b);
@@ -119,8 +121,6 @@ namespace UnityEngine
                 }
             touching = now;
         }
-
-        static bool Detects(Collider c) => c.GetComponent<Rigidbody>()?.detectCollisions == true;
 
         static bool Overlap(Collider a, Collider b)
         {
