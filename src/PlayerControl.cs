@@ -168,9 +168,10 @@ public class PlayerControl : MonoBehaviour
 		dinero_ganado.text = dinero_partida.ToString();
 
 		// Saved as detecta_final saves the finish: the score is the height times 20.
-		if(Mathf.RoundToInt(posicion * 20f) > record)
+		int puntos = Mathf.RoundToInt(posicion * 20f);
+		if(puntos > record)
 		{
-			PlayerPrefs.SetInt(clave_modo("record"), Mathf.RoundToInt(posicion * 20f));
+			PlayerPrefs.SetInt(clave_modo("record"), puntos);
 			PlayerPrefs.SetInt(clave_modo("record_posicion"), Mathf.RoundToInt(posicion));
 		}
 	}
