@@ -145,6 +145,8 @@ public static class Escenas
 		traductor.video_monedas_dobles = Texto("video_monedas_dobles", control.panel_fin);
 		traductor.jugar_de_nuevo = Texto("jugar_de_nuevo", Boton("boton_jugar_de_nuevo", () => escena.carga_escena("juego"), control.panel_fin));
 		traductor.hangar = Texto("hangar", Boton("boton_hangar", () => escena.carga_escena("menu_ppal"), control.panel_fin));
+		// The same word in both languages: traducir_juego leaves it as the scene holds it.
+		traductor.hangar.text = "Hangar";
 
 		//META
 		var meta = Objeto("meta");

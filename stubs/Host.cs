@@ -43,13 +43,15 @@ namespace UnityEngine
             for (int i = Mathf.RoundToInt(seconds / 0.02f); i > 0; i--) Frame();
         }
 
-        /// <summary>False when the scene has no such button; a hidden or locked one does nothing.</summary>
+        /// <summary>False when the scene has no such button; a hidden or locked one does nothing.
+        /// A click is handled among the Updates, and the rest of its frame follows.</summary>
         public static bool Click(string name)
         {
             var button = objects.FirstOrDefault(o => o.name == name && o.GetComponent<UI.Button>() != null);
-            button?.GetComponent<UI.Button>().Click();
-            ChangeScene();
-            return button != null;
+            if (button == null) return false;
+            button.GetComponent<UI.Button>().Click();
+            RestOfFrame();
+            return true;
         }
 
         public static void Frame()
@@ -60,6 +62,11 @@ namespace UnityEngine
                 if (b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start"); }
             }
             Physics();
+            RestOfFrame();
+        }
+
+        static void RestOfFrame()
+        {
             foreach (var b in Behaviours().Where(b => b.started).ToList()) Call(b, "Update");
             RunCoroutines();
             foreach (var b in Behaviours().Where(b => b.started).ToList()) Call(b, "LateUpdate");
@@ -132,7 +139,8 @@ namespace UnityEngine
         static Vector3 Size(Collider c) =>
             new Vector3(c.size.x * c.transform.localScale.x, c.size.y * c.transform.localScale.y, c.size.z * c.transform.localScale.z);
 
-        /// <summary>At the end of the frame the current scene's objects are destroyed, then the new one is built.</summary>
+        /// <summary>At the end of the frame the current scene's objects are destroyed, then the new one is
+        /// built and runs its first frame, before it is shown or takes a click.</summary>
         static void ChangeScene()
         {
             if (pendingScene == null) return;
@@ -144,6 +152,7 @@ namespace UnityEngine
             touching.Clear();
             scene = name;
             scenes[name]();
+            Frame();
         }
 
         static IEnumerable<MonoBehaviour> Behaviours() =>

@@ -120,7 +120,6 @@ public class MenusTests : Partida
 		Assert.False(Visible(indicador));
 
 		Pulsar(boton);
-		Host.Frame();
 		Assert.Equal("250", Texto("dinero_text"));
 		Assert.Equal(1, PlayerPrefs.GetInt(mejora + "_puntos"));
 		Assert.True(Visible(indicador) && Visible(pieza));
@@ -128,10 +127,19 @@ public class MenusTests : Partida
 
 		// 50 coins pay for no next level: every buy button hides.
 		Pulsar(boton);
-		Host.Frame();
 		Assert.Equal(50, PlayerPrefs.GetInt("dinero"));
 		Assert.Equal(2, PlayerPrefs.GetInt(mejora + "_puntos"));
 		Assert.DoesNotContain(Host.sceneObjects, o => o.name.StartsWith("boton_compra") && o.activeInHierarchy);
+	}
+
+	[Fact]
+	public void Nada_mas_llegar_al_hangar_no_se_compra_con_el_dinero_que_no_hay()
+	{
+		Cargar("menu_ppal");
+		Assert.Equal("0", Texto("dinero_text"));
+		Pulsar("boton_compra_fuel");
+		Assert.Equal(0, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(0, PlayerPrefs.GetInt("fuel_puntos"));
 	}
 
 	[Fact]

@@ -24,11 +24,7 @@ public abstract class Partida
 		Random.InitState(1);
 	}
 
-	protected static void Cargar(string escena)
-	{
-		Host.LoadScene(escena);
-		Host.Frame();
-	}
+	protected static void Cargar(string escena) => Host.LoadScene(escena);
 
 	protected static GameObject Objeto(string nombre) => Host.sceneObjects.First(o => o.name == nombre);
 	protected static string Texto(string nombre) => Objeto(nombre).GetComponent<Text>().text;

@@ -176,7 +176,6 @@ public class VueloTests : Partida
 		Assert.Equal(50, PlayerPrefs.GetInt("record"));
 
 		Pulsar("boton_jugar_de_nuevo");
-		Host.Frame();
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Visible("panel_fin"));
 	}
