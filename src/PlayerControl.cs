@@ -34,6 +34,7 @@ public class PlayerControl : MonoBehaviour
 	private int vidas_max;
 	private float velocidad_lateral;
 	private float altura_inicial;
+	private float posicion_maxima;
 	private float turbo;
 	private int dinero_partida;
 	private int record;
@@ -60,6 +61,7 @@ public class PlayerControl : MonoBehaviour
 		record_posicion = PlayerPrefs.GetInt(clave_modo("record_posicion"));
 		altura_inicial = transform.position.y;
 		posicion = altura_inicial;
+		posicion_maxima = posicion;
 
 		//NUEVA PARTIDA
 		Global_var.total_nubes_arriba = 0;
@@ -102,6 +104,12 @@ public class PlayerControl : MonoBehaviour
 		pos.y = Mathf.Max(pos.y + velocidad * Time.deltaTime, altura_inicial);
 		transform.position = pos;
 		posicion = pos.y;
+		posicion_maxima = Mathf.Max(posicion_maxima, posicion);
+		// Resting on the base, the rocket does not fall.
+		if(posicion == altura_inicial)
+		{
+			velocidad = Mathf.Max(velocidad, 0);
+		}
 
 		if(!record_avisado && record_posicion > 0 && posicion > record_posicion)
 		{
@@ -109,16 +117,21 @@ public class PlayerControl : MonoBehaviour
 			nuevo_record.SetActive(true);
 		}
 
-		texto_dinero.text = dinero_partida.ToString();
-		texto_distancia.text = Mathf.RoundToInt(posicion).ToString();
-		texto_vida.text = vidas.ToString();
-		texto_velocidad.text = Mathf.RoundToInt(velocidad).ToString();
-		texto_combustible.text = Mathf.RoundToInt(combustible).ToString();
+		mostrar_hud();
 
 		if(combustible <= 0 && velocidad <= 0)
 		{
 			fin_partida(panel_sin_combustible);
 		}
+	}
+
+	void mostrar_hud()
+	{
+		texto_dinero.text = dinero_partida.ToString();
+		texto_distancia.text = Mathf.RoundToInt(posicion).ToString();
+		texto_vida.text = vidas.ToString();
+		texto_velocidad.text = Mathf.RoundToInt(velocidad).ToString();
+		texto_combustible.text = Mathf.RoundToInt(combustible).ToString();
 	}
 
 	public void impacto_en_cohete()
@@ -166,13 +179,15 @@ public class PlayerControl : MonoBehaviour
 		panel_fin.SetActive(true);
 		panel.SetActive(true);
 		dinero_ganado.text = dinero_partida.ToString();
+		// The HUD shows the values that the run ended with.
+		mostrar_hud();
 
-		// Saved as detecta_final saves the finish: the score is the height times 20.
-		int puntos = Mathf.RoundToInt(posicion * 20f);
+		// Saved as detecta_final saves the finish: the score is the highest point of the run times 20.
+		int puntos = Mathf.RoundToInt(posicion_maxima * 20f);
 		if(puntos > record)
 		{
 			PlayerPrefs.SetInt(clave_modo("record"), puntos);
-			PlayerPrefs.SetInt(clave_modo("record_posicion"), Mathf.RoundToInt(posicion));
+			PlayerPrefs.SetInt(clave_modo("record_posicion"), Mathf.RoundToInt(posicion_maxima));
 		}
 	}
 

@@ -33,7 +33,8 @@ public class VueloTests : Partida
 		Assert.True(Objeto("camara").GetComponent<Camera>().fieldOfView > 60);
 
 		Host.Run(6);
-		Assert.Equal(-10, Cohete.velocidad);
+		Assert.Equal(0, Cohete.velocidad);
+		Assert.Equal("0", Texto("texto_velocidad"));
 		Assert.Equal(0, Cohete.posicion);
 		Assert.Equal("85", Texto("texto_combustible"));
 	}
@@ -171,6 +172,7 @@ public class VueloTests : Partida
 		}
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(Visible("panel_destruido") && !Visible("panel_sin_combustible"));
+		Assert.Equal("0", Texto("texto_vida"));
 		Assert.Equal("10", Texto("dinero_ganado"));
 		Assert.Equal(10, PlayerPrefs.GetInt("dinero"));
 		Assert.Equal(50, PlayerPrefs.GetInt("record"));
@@ -207,13 +209,20 @@ public class VueloTests : Partida
 		Assert.True(Visible("nuevo_record"));
 		Acelerar(4.1f);
 		Assert.False(Visible("nuevo_record"));
+		// The rocket coasts up, then falls back: the highest point of the run is what is kept.
+		var cima = Cohete.posicion;
+		for (int i = 0; i < 150; i++)
+		{
+			Host.Frame();
+			cima = Mathf.Max(cima, Cohete.posicion);
+		}
 		while (!Visible("panel_fin"))
 		{
 			Encontrar("Jet_derecha");
 		}
-		Assert.Equal(Mathf.RoundToInt(Cohete.posicion * 20), PlayerPrefs.GetInt("record"));
-		Assert.Equal(Mathf.RoundToInt(Cohete.posicion), PlayerPrefs.GetInt("record_posicion"));
-		Assert.True(Cohete.posicion > 25);
+		Assert.Equal(Mathf.RoundToInt(cima * 20), PlayerPrefs.GetInt("record"));
+		Assert.Equal(Mathf.RoundToInt(cima), PlayerPrefs.GetInt("record_posicion"));
+		Assert.True(Cohete.posicion < cima - 1 && cima > 25);
 	}
 
 	[Theory]
