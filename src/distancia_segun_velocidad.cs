@@ -22,15 +22,18 @@ public class distancia_segun_velocidad : MonoBehaviour
 		// Moves at most 2 units per second toward the target.
 		float step = 2 * Time.deltaTime;
 		Debug.Log("control_cohete.velocidad="+control_cohete.velocidad);
-		// Both checks use the middle position and the same threshold, so above speed 6 the step is
-		// applied twice per frame, giving up to 4 units per second.
+		// Far above speed 6, the middle position while climbing, near when stopped or falling.
 		if(control_cohete.velocidad > 6)
+		{
+			transform.position = Vector3.MoveTowards(transform.position, posicion_lejos.transform.position, step);
+		}
+		else if(control_cohete.velocidad > 0)
 		{
 			transform.position = Vector3.MoveTowards(transform.position, posicion_media.transform.position, step);
 		}
-		if(control_cohete.velocidad > 6)
+		else
 		{
-			transform.position = Vector3.MoveTowards(transform.position, posicion_media.transform.position, step);
+			transform.position = Vector3.MoveTowards(transform.position, posicion_cerca.transform.position, step);
 		}
 	}
 }

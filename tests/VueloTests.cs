@@ -24,8 +24,11 @@ public class VueloTests : Partida
 	public void Al_acelerar_sube_y_gasta_combustible_y_al_soltar_cae_hasta_la_base()
 	{
 		Cargar("juego");
+		var distancia = Objeto("distancia_segun_velocidad").GetComponent<distancia_segun_velocidad>();
+		(distancia.posicion_cerca.transform.position, distancia.posicion_media.transform.position) = (new Vector3(0, 0, -1), new Vector3(0, 0, 100));
 		Acelerar(3);
 		Assert.InRange(Cohete.velocidad, 5.8f, 6f);
+		Assert.InRange(distancia.transform.position.z, 5.8f, 6f);
 		Assert.Equal("6", Texto("texto_velocidad"));
 		Assert.Equal("85", Texto("texto_combustible"));
 		Assert.Equal(Mathf.RoundToInt(Cohete.posicion).ToString(), Texto("texto_distancia"));
@@ -37,6 +40,7 @@ public class VueloTests : Partida
 		Assert.Equal("0", Texto("texto_velocidad"));
 		Assert.Equal(0, Cohete.posicion);
 		Assert.Equal("85", Texto("texto_combustible"));
+		Assert.Equal(-1, distancia.transform.position.z);
 	}
 
 	[Fact]
@@ -147,9 +151,12 @@ public class VueloTests : Partida
 		Encontrar("Drill");
 		Assert.Equal("3", Texto("texto_vida"));
 
+		var distancia = Objeto("distancia_segun_velocidad").GetComponent<distancia_segun_velocidad>();
+		distancia.posicion_lejos.transform.position = new Vector3(100, 0, 0);
 		Encontrar("Mine 05");
 		Acelerar(1);
 		Assert.Equal(9, Cohete.velocidad);
+		Assert.InRange(distancia.transform.position.x, 1.9f, 2.1f);
 		Assert.Equal("100", Texto("texto_combustible"));
 
 		var dinero = PlayerPrefs.GetInt("dinero");
