@@ -27,20 +27,20 @@ public class compra_handling : MonoBehaviour
 		dinero = PlayerPrefs.GetInt("dinero");
 		Debug.Log("DINERO EN COMPRA HANDLING=" + dinero);
 		scpt_cargar_datos_nave = obj_contenedor_cagar_datos_nave.GetComponent<cargar_datos_nave>();
-		int tool_handler_points= 0;
+		int temp_puntos= 0;
 		// Normal and hard mode keep separate upgrade levels under different PlayerPrefs keys; a
 		// missing key reads as 0, the first level.
 		if(Global_var.modo_dificil == 1)
 		{
-			tool_handler_points = PlayerPrefs.GetInt("handling_puntos_dificil");
+			temp_puntos = PlayerPrefs.GetInt("handling_puntos_dificil");
 		}
 		else
 		{
-			tool_handler_points = PlayerPrefs.GetInt("handling_puntos");
+			temp_puntos = PlayerPrefs.GetInt("handling_puntos");
 		}
 		// Level N costs next_(N+1) and moves to N+1. At level 5 or above no case matches, nothing
 		// is charged and the level stays put.
-		switch(tool_handler_points)
+		switch(temp_puntos)
 		{
 			case 0:
 				Debug.Log("Cuesta=" + scpt_cargar_datos_nave.next_1);

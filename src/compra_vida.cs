@@ -29,18 +29,18 @@ public class compra_vida : MonoBehaviour
 	{
 		dinero = PlayerPrefs.GetInt("dinero");
 		scpt_cargar_datos_nave = obj_contenedor_cagar_datos_nave.GetComponent<cargar_datos_nave>();
-		int durability = 0;
+		int temp_puntos = 0;
 		if(Global_var.modo_dificil == 1)
 		{
-			durability = PlayerPrefs.GetInt("durabilidad_puntos_dificil");
+			temp_puntos = PlayerPrefs.GetInt("durabilidad_puntos_dificil");
 		}
 		else
 		{
-			durability = PlayerPrefs.GetInt("durabilidad_puntos");
+			temp_puntos = PlayerPrefs.GetInt("durabilidad_puntos");
 		}
 		// Level N costs next_(N+1). At level 5 or more no case matches and only the unchanged
 		// money is saved again.
-		switch(durability)
+		switch(temp_puntos)
 		{
 			case 0:
 				dinero = dinero - scpt_cargar_datos_nave.next_1;
