@@ -87,8 +87,8 @@ public class generar_aviones : MonoBehaviour
 	private void instancia_aviones()
 	{
 		bool posicion_inferior = false; 
-		bool posicion_superior = false;
 		bool posicion_media = false;
+		bool posicion_superior = false;
 		bool izquierda = false;
 		bool derecha = false;
 		GameObject avion_travieso;
@@ -125,20 +125,20 @@ public class generar_aviones : MonoBehaviour
 			if(control_cohete.posicion <= LimiteEspacio.position.y - 50)
 			{
 				posicion_inferior = true;
-				posicion_media = false;
 				posicion_superior = false;
+				posicion_media = false;
 			}
 			else if((control_cohete.posicion > LimiteEspacio.position.y - 50) && (control_cohete.posicion < LimiteEspacio.position.y + 100))
 			{
 				posicion_inferior = false;
-				posicion_media = false;
-				posicion_superior = true;
+				posicion_superior = false;
+				posicion_media = true;
 			}
 			else
 			{
 				posicion_inferior = false;
-				posicion_media = true;
-				posicion_superior = false;
+				posicion_superior = true;
+				posicion_media = false;
 			}
 			//We select which type of spawn depending on altitude
 			if(posicion_inferior)
@@ -147,11 +147,11 @@ public class generar_aviones : MonoBehaviour
 				// and the transition band any type 1-5.
 				x = Random.Range(1,3);
 			}
-			if(posicion_media)
+			if(posicion_superior)
 			{
 				x = Random.Range(3,6);
 			}
-			if(posicion_superior)
+			if(posicion_media)
 			{
 				x = Random.Range(1,6);
 			}
@@ -193,7 +193,7 @@ public class generar_aviones : MonoBehaviour
 				case 2:
 					// In the transition band, type 2 spawns a jet instead of a bomber, so bombers
 					// appear only in the low band.
-					if(posicion_superior)
+					if(posicion_media)
 					{
 						if(derecha)
 						{

@@ -39,9 +39,9 @@ public class generar_minas : MonoBehaviour {
 
 	void instancia_minas(){
 		
-		bool arriba = false;
-		bool medio = false;
-		bool abajo = false;
+		bool posicion_inferior = false;
+		bool posicion_superior = false;
+		bool posicion_media = false;
 		GameObject mine;
 		GameObject mine2;
 
@@ -56,27 +56,27 @@ public class generar_minas : MonoBehaviour {
 			// Mine 01 only. Between 50 below and 100 above gives either mine. Beyond that gives
 			// Mine 02 only.
 			if(control_cohete.posicion<=LimiteEspacio.position.y-50){
-				arriba = true;
-				medio = false;
-				abajo = false;
+				posicion_inferior = true;
+				posicion_superior = false;
+				posicion_media = false;
 			}else if(control_cohete.posicion>LimiteEspacio.position.y-50 && control_cohete.posicion<LimiteEspacio.position.y+100){
-				arriba = false;
-				medio = false;
-				abajo = true;
+				posicion_inferior = false;
+				posicion_superior = false;
+				posicion_media = true;
 			}else{
-				arriba = false;
-				medio = true;
-				abajo = false;
+				posicion_inferior = false;
+				posicion_superior = true;
+				posicion_media = false;
 			}
 
 
-			if (arriba) {
+			if (posicion_inferior) {
 				posRandom=1;
 			}
-			if (medio) {
+			if (posicion_superior) {
 				posRandom=2;
 			}
-			if (abajo) {
+			if (posicion_media) {
 				// Integer Random.Range excludes the max, so this is 1 or 2.
 				posRandom=Random.Range(1,3);
 			}
