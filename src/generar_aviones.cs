@@ -102,7 +102,7 @@ public class generar_aviones : MonoBehaviour
 		GameObject asteroid;
 		GameObject asteroid_izquierda;
 
-		int x = 0;
+		int tipo = 0;
 		// Each enemy in the wave rolls its own side, band and type independently.
 		for(int i = 0; i < bloque_obstaculos; i++)
 		{
@@ -145,18 +145,18 @@ public class generar_aviones : MonoBehaviour
 			{
 				// The int upper bound is exclusive. Low gives types 1-2, the top band types 3-5,
 				// and the transition band any type 1-5.
-				x = Random.Range(1,3);
+				tipo = Random.Range(1,3);
 			}
 			if(posicion_superior)
 			{
-				x = Random.Range(3,6);
+				tipo = Random.Range(3,6);
 			}
 			if(posicion_media)
 			{
-				x = Random.Range(1,6);
+				tipo = Random.Range(1,6);
 			}
 
-			switch(x)
+			switch(tipo)
 			{
 				case 1:
 					//jet

@@ -48,7 +48,7 @@ public class generar_minas : MonoBehaviour {
 
 		float distanciaArribaNubes = 10;
 		float distanciaAbajoNubes = 30;
-		int posRandom=0;
+		int tipo=0;
 
 		for (int f = 0; f < bloque_minas; f++) {
 
@@ -71,19 +71,19 @@ public class generar_minas : MonoBehaviour {
 
 
 			if (posicion_inferior) {
-				posRandom=1;
+				tipo=1;
 			}
 			if (posicion_superior) {
-				posRandom=2;
+				tipo=2;
 			}
 			if (posicion_media) {
 				// Integer Random.Range excludes the max, so this is 1 or 2.
-				posRandom=Random.Range(1,3);
+				tipo=Random.Range(1,3);
 			}
 
 			Debug.Log("Global_var.total_minas="+Global_var.total_minas);
 			Debug.Log("total_minas_permitido="+total_minas_permitido);
-			switch (posRandom) {
+			switch (tipo) {
 			case 1:				
 				if (Global_var.total_minas<total_minas_permitido) {
 					Debug.Log("CREO MINAS");

@@ -75,7 +75,7 @@ public class generar_nubes : MonoBehaviour {
 		float distanciaArribaNubes = -20;
 		float distanciaAbajoNubes = -10;
 
-		int posRandom=0;
+		int tipo=0;
 
 		for (int f = 0; f < bloque_nubes; f++) {
 			// The counter grows once per cloud, before it is created. Every roll from 1 to 7 hits
@@ -83,10 +83,10 @@ public class generar_nubes : MonoBehaviour {
 			Global_var.total_nubes_abajo++;
 
 			// Integer Random.Range excludes 8, giving 1 to 7, one value per prefab case.
-			posRandom = Random.Range (1, 8);
+			tipo = Random.Range (1, 8);
 
 
-			switch (posRandom) {
+			switch (tipo) {
 			case 1:
 				nube = Resources.Load ("clouds01")as UnityEngine.GameObject;
 				// The spread is up to 10 units sideways and up to 2 units in depth.
@@ -149,14 +149,14 @@ public class generar_nubes : MonoBehaviour {
 		float distanciaArribaNubes = 10;
 		float distanciaAbajoNubes = 20;
 
-		int posRandom=0;
+		int tipo=0;
 
 		for (int f = 0; f < bloque_nubes; f++) {
 			Global_var.total_nubes_arriba++;
 
-			posRandom = Random.Range (1, 8);
+			tipo = Random.Range (1, 8);
 
-			switch (posRandom) {
+			switch (tipo) {
 			case 1:
 				nube = Resources.Load ("clouds01")as UnityEngine.GameObject;
 				nube=Instantiate (nube, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube.transform.rotation) as GameObject;				
