@@ -46,8 +46,8 @@ public class generar_minas : MonoBehaviour {
 		GameObject mine2;
 
 
-		float distanciaArribaNubes = 10;
-		float distanciaAbajoNubes = 30;
+		float rango_min_height = 10;
+		float rango_max_height = 30;
 		int tipo=0;
 
 		for (int f = 0; f < bloque_minas; f++) {
@@ -90,7 +90,7 @@ public class generar_minas : MonoBehaviour {
 					mine = Resources.Load ("Mine 01")as UnityEngine.GameObject;
 					// Placed 10 to 30 units above and up to 40 units to either side, always at z
 					// 0.
-					mine=Instantiate (mine, new Vector3 (transform.position.x+Random.Range (-40f, 40f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), 0), mine.transform.rotation) as GameObject;				
+					mine=Instantiate (mine, new Vector3 (transform.position.x+Random.Range (-40f, 40f), transform.position.y + Random.Range (rango_min_height, rango_max_height), 0), mine.transform.rotation) as GameObject;				
 					Global_var.total_minas++;
 				}
 				break;
@@ -98,7 +98,7 @@ public class generar_minas : MonoBehaviour {
 				if (Global_var.total_minas<total_minas_permitido) {
 					Debug.Log("CREO MINAS");
 					mine2 = Resources.Load ("Mine 02")as UnityEngine.GameObject;
-					mine2=Instantiate (mine2, new Vector3 (transform.position.x+Random.Range (-40f, 40f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), 0), mine2.transform.rotation) as GameObject;				
+					mine2=Instantiate (mine2, new Vector3 (transform.position.x+Random.Range (-40f, 40f), transform.position.y + Random.Range (rango_min_height, rango_max_height), 0), mine2.transform.rotation) as GameObject;				
 					Global_var.total_minas++;
 				}
 				break;

@@ -72,8 +72,8 @@ public class generar_nubes : MonoBehaviour {
 		GameObject nube7;
 
 		// A negative range, so the y offset falls between 20 and 10 units below.
-		float distanciaArribaNubes = -20;
-		float distanciaAbajoNubes = -10;
+		float rango_min_height = -20;
+		float rango_max_height = -10;
 
 		int tipo=0;
 
@@ -90,37 +90,37 @@ public class generar_nubes : MonoBehaviour {
 			case 1:
 				nube = Resources.Load ("clouds01")as UnityEngine.GameObject;
 				// The spread is up to 10 units sideways and up to 2 units in depth.
-				nube=Instantiate (nube, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube.transform.rotation) as GameObject;
+				nube=Instantiate (nube, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube.transform.rotation) as GameObject;
 				nube.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			case 2:
 				nube2 = Resources.Load ("clouds02")as UnityEngine.GameObject;
-				nube2=Instantiate (nube2, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube2.transform.rotation) as GameObject;
+				nube2=Instantiate (nube2, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube2.transform.rotation) as GameObject;
 				nube2.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			case 3:
 				nube3 = Resources.Load ("clouds03")as UnityEngine.GameObject;
-				nube3=Instantiate (nube3, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube3.transform.rotation) as GameObject;
+				nube3=Instantiate (nube3, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube3.transform.rotation) as GameObject;
 				nube3.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			case 4:
 				nube4 = Resources.Load ("clouds04")as UnityEngine.GameObject;
-				nube4=Instantiate (nube4, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube4.transform.rotation) as GameObject;
+				nube4=Instantiate (nube4, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube4.transform.rotation) as GameObject;
 				nube4.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			case 5:
 				nube5 = Resources.Load ("clouds13")as UnityEngine.GameObject;
-				nube5=Instantiate (nube5, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube5.transform.rotation) as GameObject;
+				nube5=Instantiate (nube5, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube5.transform.rotation) as GameObject;
 				nube5.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			case 6:
 				nube6 = Resources.Load ("clouds16")as UnityEngine.GameObject;
-				nube6=Instantiate (nube6, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube6.transform.rotation) as GameObject;
+				nube6=Instantiate (nube6, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube6.transform.rotation) as GameObject;
 				nube6.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			case 7:
 				nube7 = Resources.Load ("clouds18")as UnityEngine.GameObject;
-				nube7=Instantiate (nube7, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube7.transform.rotation) as GameObject;
+				nube7=Instantiate (nube7, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube7.transform.rotation) as GameObject;
 				nube7.GetComponent<destruye_nube> ().creadas_x_abajo = true;
 				break;
 			}
@@ -146,8 +146,8 @@ public class generar_nubes : MonoBehaviour {
 		GameObject nube6; 
 		GameObject nube7;
 
-		float distanciaArribaNubes = 10;
-		float distanciaAbajoNubes = 20;
+		float rango_min_height = 10;
+		float rango_max_height = 20;
 
 		int tipo=0;
 
@@ -159,31 +159,31 @@ public class generar_nubes : MonoBehaviour {
 			switch (tipo) {
 			case 1:
 				nube = Resources.Load ("clouds01")as UnityEngine.GameObject;
-				nube=Instantiate (nube, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube.transform.rotation) as GameObject;				
+				nube=Instantiate (nube, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube.transform.rotation) as GameObject;				
 				break;
 			case 2:
 				nube2 = Resources.Load ("clouds02")as UnityEngine.GameObject;
-				nube2=Instantiate (nube2, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube2.transform.rotation) as GameObject;
+				nube2=Instantiate (nube2, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube2.transform.rotation) as GameObject;
 				break;
 			case 3:
 				nube3 = Resources.Load ("clouds03")as UnityEngine.GameObject;
-				nube3=Instantiate (nube3, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube3.transform.rotation) as GameObject;
+				nube3=Instantiate (nube3, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube3.transform.rotation) as GameObject;
 				break;
 			case 4:
 				nube4 = Resources.Load ("clouds04")as UnityEngine.GameObject;
-				nube4=Instantiate (nube4, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube4.transform.rotation) as GameObject;
+				nube4=Instantiate (nube4, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube4.transform.rotation) as GameObject;
 				break;
 			case 5:
 				nube5 = Resources.Load ("clouds13")as UnityEngine.GameObject;
-				nube5=Instantiate (nube5, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube5.transform.rotation) as GameObject;
+				nube5=Instantiate (nube5, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube5.transform.rotation) as GameObject;
 				break;
 			case 6:
 				nube6 = Resources.Load ("clouds16")as UnityEngine.GameObject;
-				nube6=Instantiate (nube6, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube6.transform.rotation) as GameObject;
+				nube6=Instantiate (nube6, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube6.transform.rotation) as GameObject;
 				break;
 			case 7:
 				nube7 = Resources.Load ("clouds18")as UnityEngine.GameObject;
-				nube7=Instantiate (nube7, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (distanciaArribaNubes, distanciaAbajoNubes), transform.position.z + Random.Range (-2f, 2f)), nube7.transform.rotation) as GameObject;
+				nube7=Instantiate (nube7, new Vector3 (transform.position.x+Random.Range (-10f, 10f), transform.position.y + Random.Range (rango_min_height, rango_max_height), transform.position.z + Random.Range (-2f, 2f)), nube7.transform.rotation) as GameObject;
 				break;
 			}
 		}
