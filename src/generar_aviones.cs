@@ -91,8 +91,8 @@ public class generar_aviones : MonoBehaviour
 		bool posicion_superior = false;
 		bool izquierda = false;
 		bool derecha = false;
-		GameObject avion_travieso;
-		GameObject avion_agresor;
+		GameObject jet;
+		GameObject jet_izquierda;
 		GameObject bombardero;
 		GameObject bombardero_izquierda;
 		GameObject nave_espacial;
@@ -162,7 +162,7 @@ public class generar_aviones : MonoBehaviour
 					//jet
 					if(derecha)
 					{
-						avion_travieso = Resources.Load("Jet_derecha") as GameObject;
+						jet = Resources.Load("Jet_derecha") as GameObject;
 						// Near the start, enemies spawn only 10 to 35 units above so none appear
 						// beside or below the rocket during launch. Otherwise the range is -5 to
 						// 35.
@@ -170,23 +170,23 @@ public class generar_aviones : MonoBehaviour
 						{
 							// Right-side enemies spawn 5 to 10 units right of the rocket and
 							// left-side ones 5 to 10 units left, each using its mirrored prefab.
-							avion_travieso = Instantiate(avion_travieso, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(10f,35f), 0), avion_travieso.transform.rotation) as GameObject;
+							jet = Instantiate(jet, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(10f,35f), 0), jet.transform.rotation) as GameObject;
 						}
 						else
 						{
-							avion_travieso = Instantiate(avion_travieso, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(-5f,35f), 0), avion_travieso.transform.rotation) as GameObject;
+							jet = Instantiate(jet, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(-5f,35f), 0), jet.transform.rotation) as GameObject;
 						}
 					}
 					else
 					{
-						avion_agresor = Resources.Load("Jet_izquierda") as GameObject;
+						jet_izquierda = Resources.Load("Jet_izquierda") as GameObject;
 						if(control_cohete.posicion < 10)
 						{
-							avion_agresor = Instantiate(avion_agresor, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(10f,35f), 0), avion_agresor.transform.rotation) as GameObject;
+							jet_izquierda = Instantiate(jet_izquierda, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(10f,35f), 0), jet_izquierda.transform.rotation) as GameObject;
 						}
 						else
 						{
-							avion_agresor = Instantiate(avion_agresor, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(-5f,35f), 0), avion_agresor.transform.rotation) as GameObject;
+							jet_izquierda = Instantiate(jet_izquierda, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(-5f,35f), 0), jet_izquierda.transform.rotation) as GameObject;
 						}
 					}
 					break;
@@ -197,26 +197,26 @@ public class generar_aviones : MonoBehaviour
 					{
 						if(derecha)
 						{
-							avion_travieso = Resources.Load("Jet_derecha") as GameObject;
+							jet = Resources.Load("Jet_derecha") as GameObject;
 							if(control_cohete.posicion < 10)
 							{
-								avion_travieso = Instantiate(avion_travieso, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(10f,35f), 0), avion_travieso.transform.rotation) as GameObject;
+								jet = Instantiate(jet, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(10f,35f), 0), jet.transform.rotation) as GameObject;
 							}
 							else
 							{
-								avion_travieso = Instantiate(avion_travieso, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(-5f,35f), 0), avion_travieso.transform.rotation) as GameObject;
+								jet = Instantiate(jet, new Vector3(transform.position.x + Random.Range(5f,10f), transform.position.y + Random.Range(-5f,35f), 0), jet.transform.rotation) as GameObject;
 							}
 						}
 						else
 						{
-							avion_agresor = Resources.Load("Jet_izquierda") as GameObject;
+							jet_izquierda = Resources.Load("Jet_izquierda") as GameObject;
 							if(control_cohete.posicion < 10)
 							{
-								avion_agresor = Instantiate(avion_agresor, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(10f,35f), 0), avion_agresor.transform.rotation) as GameObject;
+								jet_izquierda = Instantiate(jet_izquierda, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(10f,35f), 0), jet_izquierda.transform.rotation) as GameObject;
 							}
 							else
 							{
-								avion_agresor = Instantiate(avion_agresor, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(-5f,35f), 0), avion_agresor.transform.rotation) as GameObject;
+								jet_izquierda = Instantiate(jet_izquierda, new Vector3(transform.position.x + Random.Range(-10f,-5f), transform.position.y+ Random.Range(-5f,35f), 0), jet_izquierda.transform.rotation) as GameObject;
 							}
 						}
 					}
