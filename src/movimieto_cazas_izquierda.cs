@@ -11,18 +11,18 @@ public class movimieto_cazas_izquierda : MonoBehaviour {
 		// for asteroids, and up to -10 on x otherwise.
 		rb_caza = GetComponent<Rigidbody> ();
 		Vector3 direction = new Vector3 (Random.Range (30f, 150f), 0,0);
-		Vector3 direction2;
+		Vector3 torque;
 		if (bombardero) {
-			direction2 = new Vector3 (Random.Range (0, -0.2f), 0, 0);
+			torque = new Vector3 (Random.Range (0, -0.2f), 0, 0);
 		} else {
 			if (asteroide) {
-				direction2 = new Vector3 (Random.Range (-100f, 100f), Random.Range (-100f, 100f), Random.Range (-100f, 100f));
+				torque = new Vector3 (Random.Range (-100f, 100f), Random.Range (-100f, 100f), Random.Range (-100f, 100f));
 			} else {				
-				direction2 = new Vector3 (Random.Range (0f, -10f), 0, 0);
+				torque = new Vector3 (Random.Range (0f, -10f), 0, 0);
 			}
 		}
 		rb_caza.AddForce (direction);
-		rb_caza.AddTorque (direction2);
+		rb_caza.AddTorque (torque);
 	}
 	
 	// Update is called once per frame
